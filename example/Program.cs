@@ -61,21 +61,15 @@ public static class Program
         {
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             int frames = 1;
-            if (words.Length == 0 || words.Length > 2 || words.Length == 2 && !(int.TryParse(words[1], out frames) && frames > 0))
+            if (words.Length is 0 or > 2 || !(words[0] is "left" or "right" or "space" or "wait")
+                || words.Length == 2 && !(int.TryParse(words[1], out frames) && frames > 0))
             {
                 Console.WriteLine("say left, right, space or wait, with an optional count of frames");
                 continue;
             }
-            switch (words[0])
-            {
-                case "left": Input.axes["Horizontal"] = -1; break;
-                case "right": Input.axes["Horizontal"] = 1; break;
-                case "space": Input.spaceDown = true; break;
-                case "wait": break;
-                default: Console.WriteLine("say left, right, space or wait, with an optional count of frames"); continue;
-            }
+            Input.axes["Horizontal"] = words[0] == "left" ? -1 : words[0] == "right" ? 1 : 0;
+            Input.spaceDown = words[0] == "space";
             Engine.Run(frames);
-            Input.axes["Horizontal"] = 0;
 
             var f = CultureInfo.InvariantCulture;
             Console.WriteLine($"launcher x {gun.transform.position.x.ToString("0.00", f)}, shows {gun.gameObject.GetComponent<Renderer>().material?.name}, {control.uitext.text}");
