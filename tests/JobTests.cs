@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -23,9 +24,18 @@ public class JobTests
     static GameObject Put(GameObject prefab, float x, float y) =>
         Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
 
-    static string Pieces() => string.Join(" ", Engine.live
-        .Where(o => o.tag != "Player" && o.GetComponent<Rigidbody2D>() != null)
-        .Select(o => $"{o.name}({o.transform.position.x:0.00},{o.transform.position.y:0.00})"));
+    /// <summary>Puts lower on the floor and upper just above it, so that they touch in the next frame.</summary>
+    static void Stack(GameObject lower, GameObject upper, float x)
+    {
+        Put(lower, x, -3.5f);
+        Put(upper, x, -2.4f);
+    }
+
+    static IEnumerable<GameObject> Live() =>
+        Engine.live.Where(o => o.tag != "Player" && o.GetComponent<Rigidbody2D>() != null);
+
+    static string Pieces() =>
+        string.Join(" ", Live().Select(o => $"{o.name}({o.transform.position.x:0.00},{o.transform.position.y:0.00})"));
 
     static int[] Counters() => new[] { controllers.inred, controllers.inorange, controllers.inyellow,
         controllers.ingreen, controllers.inqing, controllers.inblue, controllers.inpurple };
@@ -71,7 +81,7 @@ public class JobTests
         Engine.Run(68);
         Input.spaceDown = true;
         Engine.Run(1);
-        Assert.Single(Engine.live, o => o.name != "controllers" && o.tag != "Player");
+        Assert.Single(Live());
         Input.spaceDown = true;
         Engine.Run(1);
         Assert.EndsWith("green(0.01,3.50)", Pieces());
@@ -80,14 +90,11 @@ public class JobTests
     [Fact]
     public void TwoPiecesOfOneColourMergeIntoTheNextAtTheirContact()
     {
-        Put(control.redobj, 0, -3.5f);
-        Put(control.redobj, 0, -2.4f);
-        Put(control.redobj, -3, -3.5f);
-        Put(control.orangeobj, -3, -2.4f);
+        Stack(control.redobj, control.redobj, 0);
+        Stack(control.redobj, control.orangeobj, -3);
         Engine.Run(1);
         Assert.Equal("red(-3.00,-3.50) orange(-3.00,-2.50) orange(0.00,-3.00)", Pieces());
-        Put(control.blueobj, 3, -3.5f);
-        Put(control.blueobj, 3, -2.4f);
+        Stack(control.blueobj, control.blueobj, 3);
         Engine.Run(1);
         Assert.EndsWith("orange(0.00,-3.10) purple(3.00,-3.00)", Pieces());
     }
@@ -95,8 +102,7 @@ public class JobTests
     [Fact]
     public void EachMergeScoresItsTier()
     {
-        Put(control.redobj, 0, -3.5f);
-        Put(control.redobj, 0, -2.4f);
+        Stack(control.redobj, control.redobj, 0);
         Engine.Run(1);
         Assert.Equal("score:4", control.uitext.text);
         Put(control.orangeobj, 0, 0);
@@ -115,8 +121,7 @@ public class JobTests
         Assert.Equal((0f, 5.5f), (controllers.x, controllers.y));
         Assert.Equal("", Pieces());
 
-        Put(control.redobj, 0, -3.5f);
-        Put(piece, 0, -2.4f);
+        Stack(control.redobj, piece, 0);
         Engine.Run(2);
         Assert.Equal(1, controllers.inred);
         Assert.Equal(5.5f, controllers.y);
@@ -126,8 +131,7 @@ public class JobTests
     [Fact]
     public void PurplePiecesNeverMerge()
     {
-        Put(control.purpleobj, 0, -3.5f);
-        Put(control.purpleobj, 0, -2.4f);
+        Stack(control.purpleobj, control.purpleobj, 0);
         Engine.Run(2);
         Assert.Equal("purple(0.00,-3.50) purple(0.00,-2.50)", Pieces());
         Assert.Equal(new int[7], Counters());
@@ -137,10 +141,8 @@ public class JobTests
     [Fact]
     public void OnlyOneTierMergesInAFrame()
     {
-        Put(control.redobj, 0, -3.5f);
-        Put(control.redobj, 0, -2.4f);
-        Put(control.orangeobj, 3, -3.5f);
-        Put(control.orangeobj, 3, -2.4f);
+        Stack(control.redobj, control.redobj, 0);
+        Stack(control.orangeobj, control.orangeobj, 3);
         Engine.Run(1);
         Assert.Equal("score:4", control.uitext.text);
         Assert.Equal(6, controllers.inorange);
@@ -158,6 +160,6 @@ public class JobTests
         Engine.Run(8);
         Input.spaceDown = true;
         Engine.Run(1);
-        Assert.Equal(2, Engine.live.Count(o => o.tag != "Player" && o.GetComponent<Rigidbody2D>() != null));
+        Assert.Equal(2, Live().Count());
     }
 }
