@@ -22,7 +22,7 @@ public class controllers : MonoBehaviour
     public static float y = 1f;
 
     /// <summary>
-    /// Each counter is bumped by two colliding pieces and cleared here once it hits its threshold.
+    /// Each counter is bumped by two colliding pieces and drops by its threshold here on reaching it.
     /// </summary>
     public static int inred = 0;
     public static int inorange = 0;
@@ -43,9 +43,9 @@ public class controllers : MonoBehaviour
     {
 
 
-        // Only one tier merges per frame because of the else-if chain. Tests use ==, so a counter
-        // must land exactly on its threshold.
-        if (inred == 4)
+        // Only one tier merges per frame because of the else-if chain. A counter that passes its
+        // threshold keeps the rest for the next frame.
+        if (inred >= 4)
         {
             Instantiate(orangeobj, new Vector3(x, y, 0), Quaternion.identity);
             inred -= 4;
@@ -53,35 +53,35 @@ public class controllers : MonoBehaviour
             this.scorenumber += 4;
             uitext.text = "score:" + scorenumber.ToString();
         }
-        else if (inorange == 6)
+        else if (inorange >= 6)
         {
             Instantiate(yellowobj, new Vector3(x, y, 0), Quaternion.identity);
             inorange -= 6;
             this.scorenumber += 8;
             uitext.text = "score:" + scorenumber.ToString();
         }
-        else if (inyellow == 10)
+        else if (inyellow >= 10)
         {
             Instantiate(greenobj, new Vector3(x, y, 0), Quaternion.identity);
             inyellow -= 10;
             this.scorenumber += 16;
             uitext.text = "score:" + scorenumber.ToString();
         }
-        else if (ingreen == 14)
+        else if (ingreen >= 14)
         {
             Instantiate(qingobj, new Vector3(x, y, 0), Quaternion.identity);
             ingreen -= 14;
             this.scorenumber += 32;
             uitext.text = "score:" + scorenumber.ToString();
         }
-        else if (inqing == 26)
+        else if (inqing >= 26)
         {
             Instantiate(blueobj, new Vector3(x, y, 0), Quaternion.identity);
             inqing -= 26;
             this.scorenumber += 64;
             uitext.text = "score:" + scorenumber.ToString();
         }
-        else if (inblue == 38)
+        else if (inblue >= 38)
         {
             Instantiate(purpleobj, new Vector3(x, y, 0), Quaternion.identity);
             inblue -= 38;

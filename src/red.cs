@@ -35,7 +35,7 @@ public class red : MonoBehaviour
                 controllers.y = pos.y;
                 numberx = controllers.x;
 
-                // Extra contact points add more, which can overshoot the exact threshold.
+                // Extra contact points add more; controllers keeps what passes the threshold.
                 controllers.inred += 2;
 
                 Debug.Log(numberx);

@@ -97,6 +97,13 @@ public class JobTests
         Stack(control.blueobj, control.blueobj, 3);
         Engine.Run(1);
         Assert.EndsWith("orange(0.00,-3.10) purple(3.00,-3.00)", Pieces());
+
+        // Two red pairs in one frame pass the threshold: each still makes its orange.
+        Stack(control.redobj, control.redobj, -6);
+        Stack(control.redobj, control.redobj, 6);
+        Engine.Run(2);
+        Assert.Equal(4, Live().Count(o => o.name == "orange"));
+        Assert.Equal(0, controllers.inred);
     }
 
     [Fact]
