@@ -6,13 +6,13 @@ using Xunit;
 // controllers keeps its counters and spawn point in statics, and the frame loop is one for all.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>One test a job of ../shared/JOBS.md, through the example's scene and the stand-in's frames.</summary>
-public class JobTests
+/// <summary>What the game does, through the example's scene and the stand-in's frames.</summary>
+public class GameTests
 {
     readonly controllers control;
     readonly gunshoot gun;
 
-    public JobTests()
+    public GameTests()
     {
         Engine.Clear();
         controllers.x = controllers.y = 1;
